@@ -1,0 +1,46 @@
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using Xunit;
+
+namespace BrameTro.Tests
+{
+    public class UpdateCheckTests
+    {
+        /// <summary>Starts BrameTro.exe from its output folder and returns what it printed in the first seconds.</summary>
+        static string Start()
+        {
+            string testDir = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+            string config = Path.GetFileName(Path.GetDirectoryName(testDir));
+            string exeDir = Path.GetFullPath(Path.Combine(testDir, "../../../../../src/BrameTro/bin", config, "net48"));
+            ProcessStartInfo info = new ProcessStartInfo("mono", "BrameTro.exe");
+            info.WorkingDirectory = exeDir;
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            info.RedirectStandardError = true;
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            StringBuilder output = new StringBuilder();
+            using (Process p = Process.Start(info))
+            {
+                p.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+                p.ErrorDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
+                for (int i = 0; i < 40 && !output.ToString().Contains("ShengJi"); i++)
+                    System.Threading.Thread.Sleep(200);
+                if (!p.HasExited) p.Kill();
+            }
+            lock (output) return output.ToString();
+        }
+
+        [Fact]
+        public void StartsTheUpdaterOnlyWhenTheServerHasANewerVersion()
+        {
+            Db.Reset();
+            Db.Exec("insert into Version_News(Product,Version) values('桂福祥销售管理系统','0.9'),('桂福祥销售管理系统','1.5')");
+            Assert.Contains("ShengJi.exe started", Start());
+            Db.Exec("insert into Version_News(Product,Version) values('桂福祥销售管理系统','1.0')");
+            Assert.DoesNotContain("ShengJi", Start());
+        }
+    }
+}
