@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Maticsoft.DBUtility;
@@ -19,20 +20,23 @@ namespace BrameTro.Tests
                 DbHelperSQL.ExecuteSql("delete from " + table);
         }
 
-        public static void Exec(string sql, params object[] values)
+        /// <summary>The values as parameters @p0, @p1, ...</summary>
+        static MySqlParameter[] Params(object[] values)
         {
             MySqlParameter[] ps = new MySqlParameter[values.Length];
             for (int i = 0; i < values.Length; i++)
                 ps[i] = new MySqlParameter("@p" + i, values[i]);
-            DbHelperSQL.ExecuteSql(sql, ps);
+            return ps;
+        }
+
+        public static void Exec(string sql, params object[] values)
+        {
+            DbHelperSQL.ExecuteSql(sql, Params(values));
         }
 
         public static object Single(string sql, params object[] values)
         {
-            MySqlParameter[] ps = new MySqlParameter[values.Length];
-            for (int i = 0; i < values.Length; i++)
-                ps[i] = new MySqlParameter("@p" + i, values[i]);
-            return DbHelperSQL.GetSingle(sql, ps);
+            return DbHelperSQL.GetSingle(sql, Params(values));
         }
 
         public static int Order(string no, string keHu, double yingShou, double shiShou, int jieSuanState)
@@ -61,14 +65,13 @@ namespace BrameTro.Tests
         /// </summary>
         public static List<Form> Run(Action action, Action<Form> onOpen)
         {
-            List<Form> before = new List<Form>();
-            foreach (Form f in Application.OpenForms) before.Add(f);
+            List<Form> before = new List<Form>(Application.OpenForms.Cast<Form>());
             List<Form> opened = new List<Form>();
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                foreach (Form f in new List<Form>(GetOpenForms()))
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Visible && !before.Contains(f) && !opened.Contains(f))
                     {
                         opened.Add(f);
@@ -85,11 +88,6 @@ namespace BrameTro.Tests
         public static List<Form> Answer(DialogResult answer, Action action)
         {
             return Run(action, f => f.DialogResult = answer);
-        }
-
-        static IEnumerable<Form> GetOpenForms()
-        {
-            foreach (Form f in Application.OpenForms) yield return f;
         }
     }
 }
