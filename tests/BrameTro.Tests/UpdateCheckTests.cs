@@ -7,6 +7,10 @@ namespace BrameTro.Tests
 {
     public class UpdateCheckTests
     {
+        /// <summary>The product name that Program.Main asks the server for, read from Program.cs.</summary>
+        static readonly string Product = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory,
+            "../../../../../src/BrameTro/Program.cs")), "GetModelByProduct\\(\"([^\"]*)\"\\)").Groups[1].Value;
+
         /// <summary>Starts BrameTro.exe from its output folder and returns what it printed in the first seconds.</summary>
         static string Start()
         {
@@ -37,9 +41,9 @@ namespace BrameTro.Tests
         public void StartsTheUpdaterOnlyWhenTheServerHasANewerVersion()
         {
             Db.Reset();
-            Db.Exec("insert into Version_News(Product,Version) values('桂福祥销售管理系统','0.9'),('桂福祥销售管理系统','1.5')");
+            Db.Exec("insert into Version_News(Product,Version) values(@p0,'0.9'),(@p0,'1.5')", Product);
             Assert.Contains("ShengJi.exe started", Start());
-            Db.Exec("insert into Version_News(Product,Version) values('桂福祥销售管理系统','1.0')");
+            Db.Exec("insert into Version_News(Product,Version) values(@p0,'1.0')", Product);
             Assert.DoesNotContain("ShengJi", Start());
         }
     }
