@@ -7,16 +7,19 @@ namespace BrameTro.Tests
 {
     public class UpdateCheckTests
     {
+        /// <summary>src/BrameTro, reached from the test's output folder.</summary>
+        static readonly string SrcDir = Path.GetFullPath(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../../src/BrameTro"));
+
         /// <summary>The product name that Program.Main asks the server for, read from Program.cs.</summary>
-        static readonly string Product = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory,
-            "../../../../../src/BrameTro/Program.cs")), "GetModelByProduct\\(\"([^\"]*)\"\\)").Groups[1].Value;
+        static readonly string Product = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(SrcDir, "Program.cs")),
+            "GetModelByProduct\\(\"([^\"]*)\"\\)").Groups[1].Value;
 
         /// <summary>Starts BrameTro.exe from its output folder and returns what it printed in the first seconds.</summary>
         static string Start()
         {
             string testDir = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
             string config = Path.GetFileName(Path.GetDirectoryName(testDir));
-            string exeDir = Path.GetFullPath(Path.Combine(testDir, "../../../../../src/BrameTro/bin", config, "net48"));
+            string exeDir = Path.Combine(SrcDir, "bin", config, "net48");
             ProcessStartInfo info = new ProcessStartInfo("mono", "BrameTro.exe");
             info.WorkingDirectory = exeDir;
             info.UseShellExecute = false;
