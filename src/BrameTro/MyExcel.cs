@@ -92,7 +92,7 @@ namespace BrameTro
             // Alerts are turned off so Excel does not prompt when merging cells that already hold
             // values. They are turned back on right after.
             exc.Application.DisplayAlerts = false;
-            Microsoft.Office.Interop.Excel.Range range = xSt.get_Range(exc.Cells[x, y], ((Microsoft.Office.Interop.Excel._Application)exc).Cells[x1, y1]);
+            Microsoft.Office.Interop.Excel.Range range = xSt.get_Range(xSt.Cells[x, y], xSt.Cells[x1, y1]);
             // Cells are merged as one block rather than row by row.
             range.Merge(0);
             exc.Application.DisplayAlerts = true;
@@ -101,7 +101,7 @@ namespace BrameTro
 
         public Microsoft.Office.Interop.Excel.Range GetRange(int x, int y, int x1, int y1)
         {
-            Microsoft.Office.Interop.Excel.Range range = xSt.get_Range(exc.Cells[x, y], ((Microsoft.Office.Interop.Excel._Application)exc).Cells[x1, y1]);
+            Microsoft.Office.Interop.Excel.Range range = xSt.get_Range(xSt.Cells[x, y], xSt.Cells[x1, y1]);
             return range;
         }
 
@@ -148,7 +148,7 @@ namespace BrameTro
             if (align == 0)
                 range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
             if (align == 1)
-                range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignJustify;
+                range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
             if (align == 2)
                 range.HorizontalAlignment = 4;
         }

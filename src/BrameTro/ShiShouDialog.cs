@@ -78,7 +78,7 @@ namespace BrameTro
                         m_ShuLiang = y;
                         m_Kuai = x;
                         m_Success = true;
-                        return;
+                        this.Close();
                     }
                 }
             }

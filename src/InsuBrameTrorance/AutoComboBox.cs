@@ -218,10 +218,11 @@ namespace InsuBrameTrorance
 
                 e.DrawFocusRectangle();
 
-                e.Graphics.DrawString(listbox.Items[e.Index].ToString(), e.Font,
-                    new SolidBrush(e.ForeColor),
-                new Rectangle(e.Bounds.X, e.Bounds.Y + 1
-                 , this.Width, 15), sf);
+                using (SolidBrush brush = new SolidBrush(e.ForeColor))
+                    e.Graphics.DrawString(listbox.Items[e.Index].ToString(), e.Font,
+                        brush,
+                    new Rectangle(e.Bounds.X, e.Bounds.Y + 1
+                     , this.Width, 15), sf);
             };
         }
 

@@ -180,8 +180,7 @@ namespace OldCar_NoReg
         /// </summary>
         public void MakePager()
         {
-            // With zero records TotalPage and CurrentPage are not reset here, so they keep
-            // whatever values they had before.
+            // With zero records TotalPage and CurrentPage are reset to 0.
             if (TotalRecord > 0)
             {
                 int remainder = TotalRecord % PageSize;
@@ -191,12 +190,15 @@ namespace OldCar_NoReg
                 if (remainder == 0) TotalPage = quotient;
                 else TotalPage = quotient + 1;
                 // A fresh bar starts at page 0, so the first call with data moves it to page 1; a
-                // non-zero page is left as is even if it now exceeds TotalPage.
+                // page beyond the new TotalPage moves back to the last page.
                 if (CurrentPage == 0) CurrentPage = 1;
+                if (CurrentPage > TotalPage) CurrentPage = TotalPage;
                 PageState.Text = "共" + TotalRecord.ToString() + "条记录 第 " + CurrentPage.ToString() + " 页/共 " + TotalPage.ToString() + " 页";
             }
             else
             {
+                TotalPage = 0;
+                CurrentPage = 0;
                 PageState.Text = "共0条记录 第0页/共0页";
             }
             //PageState/panel1位置居中

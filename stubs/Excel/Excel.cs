@@ -6,6 +6,7 @@ using System.Collections.Generic;
 namespace Microsoft.Office.Interop.Excel
 {
     public enum XlVAlign { xlVAlignBottom = -4107, xlVAlignCenter = -4108, xlVAlignJustify = -4130, xlVAlignTop = -4160 }
+    public enum XlHAlign { xlHAlignLeft = -4131 }
     public enum XlBorderWeight { xlHairline = 1, xlThin = 2, xlMedium = -4138, xlThick = 4 }
     public enum XlBordersIndex { xlEdgeLeft = 7, xlEdgeTop = 8, xlEdgeBottom = 9, xlEdgeRight = 10 }
 
@@ -114,6 +115,8 @@ namespace Microsoft.Office.Interop.Excel
         public Range get_Range(object Cell1, object Cell2)
         {
             Range a = (Range)Cell1, b = (Range)(Cell2 ?? Cell1);
+            if (a.sheet != this || b.sheet != this)
+                throw new System.Runtime.InteropServices.COMException("The cells belong to another sheet.");
             return GetRange(a.Row, a.Column, b.Row, b.Column);
         }
 
@@ -145,7 +148,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Range
     {
-        private readonly _Worksheet sheet;
+        internal readonly _Worksheet sheet;
         public readonly int Row, Column, Row1, Column1;
         private readonly Font font = new Font();
         private readonly Interior interior = new Interior();

@@ -238,7 +238,7 @@ namespace BrameTro.Tests
             Assert.Equal(12, d.m_Kuai1);
             Assert.Equal(12, Db.Single("select ShiShouShuLiang_Kuai from DingDanXiangQing"));
             Assert.Equal(3.0, Db.Single("select ShiShouShuLiang from DingDanXiangQing"));
-            d.Close();
+            Assert.True(d.IsDisposed);
         }
 
         [Fact]

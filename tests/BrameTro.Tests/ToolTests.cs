@@ -49,6 +49,8 @@ namespace BrameTro.Tests
             excel.SetCell(1, 1, "a");
             Assert.Equal("销售", excel.xSt.Name);
             Assert.Equal("a", excel.GetCell(1, 1));
+            Assert.Equal("a", excel.GetRange(1, 1, 2, 2).Text);
+            Assert.True(excel.Merge(1, 1, 1, 2).MergeCells);
         }
     }
 
