@@ -238,7 +238,7 @@ namespace BrameTro
         /// </summary>
         public void SetCellFormula(int row, int col, string formula)
         {
-            Microsoft.Office.Interop.Excel.Range range = (Microsoft.Office.Interop.Excel.Range)(xSt.Cells[row, col] as Microsoft.Office.Interop.Excel.Range);
+            Microsoft.Office.Interop.Excel.Range range = xSt.Cells[row, col] as Microsoft.Office.Interop.Excel.Range;
             range.Formula = formula;
         }
 

@@ -168,7 +168,7 @@ namespace BrameTro
                 // X.
                 xx = leftwith1 + (int)((i - 0.5) * XGroupWidth);
                 yy = topheight + LinePanelHeight;
-                gr.DrawString(XContent[i], ZuoBiaoFont, new SolidBrush(ZuoBiaoForeColor), new Rectangle(xx, yy, (int)XGroupWidth, 30), format1);
+                gr.DrawString(XContent[i], ZuoBiaoFont, new SolidBrush(ZuoBiaoForeColor), new Rectangle(xx, yy, XGroupWidth, 30), format1);
             }
 
             //　绘制折线
@@ -179,7 +179,7 @@ namespace BrameTro
                 Point[] pp = new Point[p];
                 for (int j = 0; j < DataContent.GetLength(0); j++)
                 {
-                    pp[j].X = (int)(((j) * XGroupWidth) + leftwith1);
+                    pp[j].X = j * XGroupWidth + leftwith1;
                     // Plot Y is measured up from the X axis at 330. A value of 45 with unit 15
                     // gives 330 - 45/15*30 = 240.
                     pp[j].Y = topheight + LinePanelHeight - (int)(DataContent[j, i] / ii * highPerColum);
